@@ -1,0 +1,9 @@
+namespace ObbeVo.GeometryAnalyzer.ValueObjects
+{
+    /// <summary>
+    /// The outline of a parsed part.
+    /// </summary>
+    public class ProfileByVectors
+    {
+    }
+}
