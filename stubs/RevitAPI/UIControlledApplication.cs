@@ -1,5 +1,7 @@
 // Stand-in for the host's API (Autodesk.Revit.UI, Autodesk.Revit.ApplicationServices): the host
-// application as an add-in sees it at start-up, holding only its family library paths.
+// application as an add-in sees it at start-up, holding only its family library paths, and the
+// task dialog, written to standard output.
+using System;
 using System.Collections.Generic;
 using Autodesk.Revit.ApplicationServices;
 
@@ -29,5 +31,13 @@ namespace Autodesk.Revit.UI
     public class UIControlledApplication
     {
         public ControlledApplication ControlledApplication { get; } = new ControlledApplication();
+    }
+
+    public static class TaskDialog
+    {
+        public static void Show(string title, string mainInstruction)
+        {
+            Console.WriteLine(title + ": " + mainInstruction);
+        }
     }
 }
