@@ -87,8 +87,6 @@ namespace Autodesk.Revit.DB
             return this;
         }
 
-        public IList<Element> ToElements() => _elements.ToList();
-
         public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
