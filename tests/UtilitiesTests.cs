@@ -60,6 +60,15 @@ public class UtilitiesTests : IDisposable
         File.WriteAllText(path, "x");
         Assert.Equal(path, ApplicationData.GetFileName("a.xml", FileExistsAction.DeleteOrAddIndex));
         Assert.False(File.Exists(path));
+
+        Directory.CreateDirectory(Path.Combine(_temp, "dir"));
+        File.WriteAllText(Path.Combine(_temp, "dir", "n.xml"), "x");
+        Assert.Equal(Path.Combine(_temp, "dir", "n1.xml"), ApplicationData.GetFileNameInFolder("dir\\n.xml", _temp, FileExistsAction.AddIndex));
+        Assert.Equal(Path.Combine(_temp, "dir", "n1.xml"), ApplicationData.GetFullPath(_temp, "dir\\n.xml", FileExistsAction.AddIndex));
+        string tools = Path.Combine(_appData, _product, "dir");
+        Directory.CreateDirectory(tools);
+        File.WriteAllText(Path.Combine(tools, "n.xml"), "x");
+        Assert.Equal(Path.Combine(tools, "n1.xml"), ApplicationData.GetFileNameInToolsFolder("dir\\n.xml", FileExistsAction.AddIndex));
     }
 
     [Fact]
@@ -96,6 +105,8 @@ public class UtilitiesTests : IDisposable
 
         ApplicationData.RenameFile("s.xml", "r.xml");
         Assert.Null(ApplicationData.DeserializeXml(typeof(Settings), "s.xml"));
+        Assert.Equal("one", ((Settings)ApplicationData.DeserializeXml(typeof(Settings), "r.xml")).Name);
+        ApplicationData.RenameFile("s.xml", "r.xml");
         Assert.Equal("one", ((Settings)ApplicationData.DeserializeXml(typeof(Settings), "r.xml")).Name);
 
         string copy = ApplicationData.CopyFile2IsolatedStorage(ApplicationData.GetFilePath("r.xml"), "c.xml");

@@ -19,11 +19,10 @@ namespace ObbeVo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetValue(string key, string defaultValue)
         {
-            string res=string.Empty;
+            string res=defaultValue;
             try
             {
-                // A missing key gives defaultValue. If reading the section throws, the result is
-                // an empty string rather than the default.
+                // A missing key gives defaultValue, and so does a section that throws when read.
                 res=ConfigurationManager.AppSettings[key] ?? defaultValue;
             }
             catch

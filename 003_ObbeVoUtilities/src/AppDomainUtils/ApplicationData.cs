@@ -322,7 +322,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                             do
                             {
                                 var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + (findex).ToString() + System.IO.Path.GetExtension(FileName);
-                                fileName = System.IO.Path.Combine(filepathShort, filename_Alt);
+                                fileName = System.IO.Path.Combine(filepathShort, System.IO.Path.GetDirectoryName(FileName), filename_Alt);
                                 findex++;
                             } while (System.IO.File.Exists(fileName));
                         }
@@ -333,7 +333,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                             do
                             {
                                 var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + (findex).ToString() + System.IO.Path.GetExtension(FileName);
-                                fileName = System.IO.Path.Combine(filepathShort, filename_Alt);
+                                fileName = System.IO.Path.Combine(filepathShort, System.IO.Path.GetDirectoryName(FileName), filename_Alt);
                                 findex++;
                             } while (System.IO.File.Exists(fileName));
                         }
@@ -431,7 +431,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                             do
                             {
                                 var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + (findex).ToString() + System.IO.Path.GetExtension(FileName);
-                                fileName = System.IO.Path.Combine(folderThisProject, filename_Alt);
+                                fileName = System.IO.Path.Combine(folderThisProject, System.IO.Path.GetDirectoryName(FileName), filename_Alt);
                                 findex++;
                             } while (System.IO.File.Exists(fileName));
                         }
@@ -442,7 +442,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                             do
                             {
                                 var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + (findex).ToString() + System.IO.Path.GetExtension(FileName);
-                                fileName = System.IO.Path.Combine(folderThisProject, filename_Alt);
+                                fileName = System.IO.Path.Combine(folderThisProject, System.IO.Path.GetDirectoryName(FileName), filename_Alt);
                                 findex++;
                             } while (System.IO.File.Exists(fileName));
                         }
@@ -562,7 +562,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                             do
                             {
                                 var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + (findex).ToString() + System.IO.Path.GetExtension(FileName);
-                                fileName = System.IO.Path.Combine(folder, filename_Alt);
+                                fileName = System.IO.Path.Combine(folder, System.IO.Path.GetDirectoryName(FileName), filename_Alt);
                                 findex++;
                             } while (System.IO.File.Exists(fileName));
                         }
@@ -573,7 +573,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                             do
                             {
                                 var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + (findex).ToString() + System.IO.Path.GetExtension(FileName);
-                                fileName = System.IO.Path.Combine(folder, filename_Alt);
+                                fileName = System.IO.Path.Combine(folder, System.IO.Path.GetDirectoryName(FileName), filename_Alt);
                                 findex++;
                             } while (System.IO.File.Exists(fileName));
                         }
@@ -732,17 +732,17 @@ namespace ObbeVo.Utilities.AppDomainUtils
 
 
         /// <summary>
-        /// Copies and then deletes rather than moving. The new name is resolved with delete, so an
-        /// existing target is removed before the copy. Failures are ignored, and if only the delete
-        /// fails, both files remain.
+        /// Copies and then deletes rather than moving. The copy overwrites an existing target, so
+        /// the target is kept when the old file is missing. Failures are ignored, and if only the
+        /// delete fails, both files remain.
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 string fileNameOld = GetFileName(pathOld, false);
-                string fileNameNew = GetFileName(pathNew, true);
-                System.IO.File.Copy(fileNameOld, fileNameNew);
+                string fileNameNew = GetFileName(pathNew, false);
+                System.IO.File.Copy(fileNameOld, fileNameNew, true);
                 System.IO.File.Delete(fileNameOld);
             }
             catch (Exception ex)

@@ -207,10 +207,10 @@ namespace ObbeVo.Utilities.AppDomainUtils
         {
             try
             {
-                // GetHelpUrl defaults to an empty string, not null. Any failure to open the link
-                // is ignored.
+                // GetHelpUrl defaults to an empty string, and no link is opened then. Any failure
+                // to open the link is ignored.
                 string url = GetHelpUrl();
-                if (url != null)
+                if (!string.IsNullOrEmpty(url))
                 {
                     Ac.Gui.Controls.HttpLinkLauncher.OpenLink(url);
                 }
