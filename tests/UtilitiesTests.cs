@@ -111,7 +111,8 @@ public class UtilitiesTests : IDisposable
 
         string copy = ApplicationData.CopyFile2IsolatedStorage(ApplicationData.GetFilePath("r.xml"), "c.xml");
         Assert.True(File.Exists(copy));
-        Assert.Equal("", ApplicationData.CopyFile2IsolatedStorage(Path.Combine(_temp, "missing.xml"), "m.xml"));
+        Assert.Equal("", ApplicationData.CopyFile2IsolatedStorage(Path.Combine(_temp, "missing.xml"), "c.xml"));
+        Assert.True(File.Exists(copy));
 
         ApplicationData.DeleteFile("c.xml");
         Assert.False(File.Exists(copy));

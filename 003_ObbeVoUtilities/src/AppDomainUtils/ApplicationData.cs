@@ -792,16 +792,16 @@ namespace ObbeVo.Utilities.AppDomainUtils
 
 
         /// <summary>
-        /// The destination sits under product\subproduct, and an existing file there is deleted
-        /// first. Any failure returns an empty string instead of throwing, so callers need to check
-        /// for empty.
+        /// The destination sits under product\subproduct, and an existing file there is
+        /// overwritten. Any failure returns an empty string instead of throwing, so callers need to
+        /// check for empty.
         /// </summary>
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
-            string destFileName = GetFileName(destinationFileName, true);
+            string destFileName = GetFileName(destinationFileName, false);
             try
             {
-                System.IO.File.Copy(sourceFullFileName, destFileName);
+                System.IO.File.Copy(sourceFullFileName, destFileName, true);
                 return destFileName;
             }
             catch
