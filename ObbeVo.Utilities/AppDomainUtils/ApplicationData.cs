@@ -58,18 +58,18 @@ namespace ObbeVo.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder()
         {
             string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string ApplicationData_ProductC73value = ObbeVo.Utilities.Properties.Resources.ApplicationData_ProductC73;
-            string ApplicationData_SubProductC73value = ObbeVo.Utilities.Properties.Resources.ApplicationData_SubProductC73;
+            string defaultProductFolder = ObbeVo.Utilities.Properties.Resources.ApplicationData_ProductC73;
+            string defaultSubProductFolder = ObbeVo.Utilities.Properties.Resources.ApplicationData_SubProductC73;
 
-            string T4R_ApplicationData_ProductC73value = ConfigAppDomain.GetValue("ApplicationData_ProductC73", ApplicationData_ProductC73value);
-            string T4R_ApplicationData_SubProductC73value = ConfigAppDomain.GetValue("ApplicationData_SubProductC73", ApplicationData_SubProductC73value);
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductC73", defaultProductFolder);
+            string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductC73", defaultSubProductFolder);
             // This is read after the regular sub-product key, so a "_HACK" value wins over it, and
             // that key in turn wins over the resource default. Swapping these two reads changes
             // which one wins.
-            T4R_ApplicationData_SubProductC73value = ConfigAppDomain.GetValue("ApplicationData_SubProductC73_HACK", T4R_ApplicationData_SubProductC73value);
+            subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductC73_HACK", subProductFolder);
 
 
-            string folderThisProject = System.IO.Path.Combine(T4R_ApplicationData_ProductC73value, T4R_ApplicationData_SubProductC73value);
+            string folderThisProject = System.IO.Path.Combine(productFolder, subProductFolder);
 
             return System.IO.Path.Combine(appDataFolder, folderThisProject);
         }
@@ -101,10 +101,10 @@ namespace ObbeVo.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist = false)
         {
             string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string ApplicationData_ProductC73value = ObbeVo.Utilities.Properties.Resources.ApplicationData_ProductC73;
-            string T4R_ApplicationData_ProductC73value = ConfigAppDomain.GetValue("ApplicationData_ProductC73", ApplicationData_ProductC73value);
+            string defaultProductFolder = ObbeVo.Utilities.Properties.Resources.ApplicationData_ProductC73;
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductC73", defaultProductFolder);
             string folderType = toolName;
-            string ret_string = System.IO.Path.Combine(T4R_ApplicationData_ProductC73value, folderType);
+            string ret_string = System.IO.Path.Combine(productFolder, folderType);
             string folderThisProject = System.IO.Path.Combine(appDataFolder, ret_string);
 
             if (createIfNotExist)
@@ -132,9 +132,9 @@ namespace ObbeVo.Utilities.AppDomainUtils
         public static string GetApplicationData()
         {
             string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string ApplicationData_ProductC73value = ObbeVo.Utilities.Properties.Resources.ApplicationData_ProductC73;
-            string T4R_ApplicationData_ProductC73value = ConfigAppDomain.GetValue("ApplicationData_ProductC73", ApplicationData_ProductC73value);
-            return System.IO.Path.Combine(appDataFolder, T4R_ApplicationData_ProductC73value);
+            string defaultProductFolder = ObbeVo.Utilities.Properties.Resources.ApplicationData_ProductC73;
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductC73", defaultProductFolder);
+            return System.IO.Path.Combine(appDataFolder, productFolder);
         }
 
 
@@ -147,14 +147,14 @@ namespace ObbeVo.Utilities.AppDomainUtils
         {
             FileName = StringUtils.PrepareFileName(FileName);
             string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string ApplicationData_ProductC73value = ObbeVo.Utilities.Properties.Resources.ApplicationData_ProductC73;
-            string ApplicationData_SubProductC73value = ObbeVo.Utilities.Properties.Resources.ApplicationData_SubProductC73;
+            string defaultProductFolder = ObbeVo.Utilities.Properties.Resources.ApplicationData_ProductC73;
+            string defaultSubProductFolder = ObbeVo.Utilities.Properties.Resources.ApplicationData_SubProductC73;
 
-            string T4R_ApplicationData_ProductC73value = ConfigAppDomain.GetValue("ApplicationData_ProductC73", ApplicationData_ProductC73value);
-            string T4R_ApplicationData_SubProductC73value = ConfigAppDomain.GetValue("ApplicationData_SubProductC73", ApplicationData_SubProductC73value);
-            T4R_ApplicationData_SubProductC73value = ConfigAppDomain.GetValue("ApplicationData_SubProductC73_HACK", T4R_ApplicationData_SubProductC73value);
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductC73", defaultProductFolder);
+            string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductC73", defaultSubProductFolder);
+            subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductC73_HACK", subProductFolder);
 
-            string folderThisProject = System.IO.Path.Combine(T4R_ApplicationData_ProductC73value, T4R_ApplicationData_SubProductC73value);
+            string folderThisProject = System.IO.Path.Combine(productFolder, subProductFolder);
             string filepath = System.IO.Path.Combine(folderThisProject, FileName);
 
             // The combined path is split again so that subfolders inside FileName become part of
@@ -352,10 +352,10 @@ namespace ObbeVo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetToolNameFolderName()
         {
-            string ApplicationData_ProductC73value = ObbeVo.Utilities.Properties.Resources.ApplicationData_ProductC73;
+            string defaultProductFolder = ObbeVo.Utilities.Properties.Resources.ApplicationData_ProductC73;
 
-            string T4R_ApplicationData_ProductC73value = ConfigAppDomain.GetValue("ApplicationData_ProductC73", ApplicationData_ProductC73value);
-            return T4R_ApplicationData_ProductC73value;
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductC73", defaultProductFolder);
+            return productFolder;
         }
         /// <summary>
         /// Creates each backslash-separated level of FolderName under Folder and returns the
@@ -391,15 +391,15 @@ namespace ObbeVo.Utilities.AppDomainUtils
         public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
         {
             string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string ApplicationData_ProductC73value = ObbeVo.Utilities.Properties.Resources.ApplicationData_ProductC73;
+            string defaultProductFolder = ObbeVo.Utilities.Properties.Resources.ApplicationData_ProductC73;
 
-            string T4R_ApplicationData_ProductC73value = ConfigAppDomain.GetValue("ApplicationData_ProductC73", ApplicationData_ProductC73value);
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductC73", defaultProductFolder);
 
-            string folderThisProject = System.IO.Path.Combine(appDataFolder, T4R_ApplicationData_ProductC73value);
+            string folderThisProject = System.IO.Path.Combine(appDataFolder, productFolder);
 
             if (!System.IO.Directory.Exists(folderThisProject))
             {
-                string[] s_Folders = T4R_ApplicationData_ProductC73value.Split('\\');
+                string[] s_Folders = productFolder.Split('\\');
                 string dir = appDataFolder;
                 for (int i = 0; i <= s_Folders.Length - 1; i++)
                 {
