@@ -103,8 +103,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
             string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string defaultProductFolder = ObbeVo.Utilities.Properties.Resources.ApplicationData_ProductC73;
             string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductC73", defaultProductFolder);
-            string folderType = toolName;
-            string ret_string = System.IO.Path.Combine(productFolder, folderType);
+            string ret_string = System.IO.Path.Combine(productFolder, toolName);
             string folderThisProject = System.IO.Path.Combine(appDataFolder, ret_string);
 
             if (createIfNotExist)
@@ -202,7 +201,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                                 // GetFileNameWithoutExtension drops any subfolders in FileName.
                                 // Since filepathShort already contains them, the numbered file
                                 // lands next to the original.
-                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + (findex).ToString() + System.IO.Path.GetExtension(FileName);
+                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + findex.ToString() + System.IO.Path.GetExtension(FileName);
                                 fileName = System.IO.Path.Combine(filepathShort, filename_Alt);
                                 findex++;
                             } while (System.IO.File.Exists(fileName));
@@ -215,7 +214,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                             int findex = 1;
                             do
                             {
-                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + (findex).ToString() + System.IO.Path.GetExtension(FileName);
+                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + findex.ToString() + System.IO.Path.GetExtension(FileName);
                                 fileName = System.IO.Path.Combine(filepathShort, filename_Alt);
                                 findex++;
                             } while (System.IO.File.Exists(fileName));
@@ -321,7 +320,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                             int findex = 1;
                             do
                             {
-                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + (findex).ToString() + System.IO.Path.GetExtension(FileName);
+                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + findex.ToString() + System.IO.Path.GetExtension(FileName);
                                 fileName = System.IO.Path.Combine(filepathShort, System.IO.Path.GetDirectoryName(FileName), filename_Alt);
                                 findex++;
                             } while (System.IO.File.Exists(fileName));
@@ -332,7 +331,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                             int findex = 1;
                             do
                             {
-                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + (findex).ToString() + System.IO.Path.GetExtension(FileName);
+                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + findex.ToString() + System.IO.Path.GetExtension(FileName);
                                 fileName = System.IO.Path.Combine(filepathShort, System.IO.Path.GetDirectoryName(FileName), filename_Alt);
                                 findex++;
                             } while (System.IO.File.Exists(fileName));
@@ -354,8 +353,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
         {
             string defaultProductFolder = ObbeVo.Utilities.Properties.Resources.ApplicationData_ProductC73;
 
-            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductC73", defaultProductFolder);
-            return productFolder;
+            return ConfigAppDomain.GetValue("ApplicationData_ProductC73", defaultProductFolder);
         }
         /// <summary>
         /// Creates each backslash-separated level of FolderName under Folder and returns the
@@ -430,7 +428,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                             int findex = 1;
                             do
                             {
-                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + (findex).ToString() + System.IO.Path.GetExtension(FileName);
+                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + findex.ToString() + System.IO.Path.GetExtension(FileName);
                                 fileName = System.IO.Path.Combine(folderThisProject, System.IO.Path.GetDirectoryName(FileName), filename_Alt);
                                 findex++;
                             } while (System.IO.File.Exists(fileName));
@@ -441,7 +439,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                             int findex = 1;
                             do
                             {
-                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + (findex).ToString() + System.IO.Path.GetExtension(FileName);
+                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + findex.ToString() + System.IO.Path.GetExtension(FileName);
                                 fileName = System.IO.Path.Combine(folderThisProject, System.IO.Path.GetDirectoryName(FileName), filename_Alt);
                                 findex++;
                             } while (System.IO.File.Exists(fileName));
@@ -525,7 +523,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
             string fileName = GetFullPath(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), folder), sFileName, FileExistsAction.None);
             if (File.Exists(fileName))
             {
-                return Serializer.DeserializeXml(oSerializationClass, fileName, false, false); ;
+                return Serializer.DeserializeXml(oSerializationClass, fileName, false, false);
             }
             return null;
         }
@@ -561,7 +559,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                             int findex = 1;
                             do
                             {
-                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + (findex).ToString() + System.IO.Path.GetExtension(FileName);
+                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + findex.ToString() + System.IO.Path.GetExtension(FileName);
                                 fileName = System.IO.Path.Combine(folder, System.IO.Path.GetDirectoryName(FileName), filename_Alt);
                                 findex++;
                             } while (System.IO.File.Exists(fileName));
@@ -572,7 +570,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                             int findex = 1;
                             do
                             {
-                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + (findex).ToString() + System.IO.Path.GetExtension(FileName);
+                                var filename_Alt = System.IO.Path.GetFileNameWithoutExtension(FileName) + findex.ToString() + System.IO.Path.GetExtension(FileName);
                                 fileName = System.IO.Path.Combine(folder, System.IO.Path.GetDirectoryName(FileName), filename_Alt);
                                 findex++;
                             } while (System.IO.File.Exists(fileName));
@@ -610,7 +608,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                         {
                             tw.WriteLine("some text");
                         }
-                    };
+                    }
                     System.IO.File.Delete(file);
                 }
                 catch (System.UnauthorizedAccessException ex)
@@ -633,7 +631,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                         {
                             tw.WriteLine("sometext");
                         }
-                    };
+                    }
                     System.IO.File.Delete(file);
                 }
                 catch (System.UnauthorizedAccessException ex)
@@ -666,7 +664,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
                         {
                             tw.WriteLine("some text");
                         }
-                    };
+                    }
                     System.IO.File.Delete(file);
                 }
                 catch (System.UnauthorizedAccessException ex)
@@ -726,8 +724,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFilePath(string sFileName)
         {
-            string fileName = GetFileName(sFileName, false);
-            return fileName;
+            return GetFileName(sFileName, false);
         }
 
 

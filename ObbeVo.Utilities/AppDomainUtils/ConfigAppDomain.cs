@@ -22,7 +22,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC73.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC73.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -38,7 +38,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC73.LibraryPath", "").ToString();                
+            return GetValue("PelreLiaRevitBidExtentionsC73.LibraryPath", "");                
         }
 
 
@@ -58,7 +58,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("ObbeVo.Domain.LibraryPath", "").ToString();
+                return GetValue("ObbeVo.Domain.LibraryPath", "");
             }
             catch
             {
@@ -72,7 +72,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -165,7 +165,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC73.ComponentDisplayName", "").ToString();                 
+            return GetValue("PelreLiaRevitBidExtentionsC73.ComponentDisplayName", "");                 
         }
 
         public static void SetActiveFunction(string value)
@@ -175,12 +175,12 @@ namespace ObbeVo.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC73.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC73.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC73.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC73.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -190,7 +190,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC73.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC73.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -200,7 +200,7 @@ namespace ObbeVo.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC73.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC73.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
