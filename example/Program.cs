@@ -29,26 +29,26 @@ public static class Program
         document.Add(new FamilyInstance { Space = space, GroupId = new ElementId(7) });
         document.Add(new FamilyInstance { GroupId = new ElementId(7) });
         var swallower = new CantReplaceWarningSwallower();
-        Console.WriteLine("J1 radiator type: " + new RadiatorSymbolInfo(symbol, 1200, 800));
-        Console.WriteLine("J2 cannot make type: " + swallower.PreprocessFailures(new FailuresAccessor("Replace", new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB))));
-        Console.WriteLine("J2 another failure: " + swallower.PreprocessFailures(new FailuresAccessor("Replace", new FailureMessageAccessor(new FailureDefinitionId(Guid.NewGuid())))));
-        Console.WriteLine("J4 instances of group 7 in the space: " + new VirtualGridGroupingManager().GetGroupElementsVG(space, "7").Count);
-        Console.WriteLine("J6 appSetting Greeting: " + AppSettings.GetValue("Greeting", "(missing)"));
+        Console.WriteLine("radiator type: " + new RadiatorSymbolInfo(symbol, 1200, 800));
+        Console.WriteLine("cannot make type: " + swallower.PreprocessFailures(new FailuresAccessor("Replace", new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB))));
+        Console.WriteLine("another failure: " + swallower.PreprocessFailures(new FailuresAccessor("Replace", new FailureMessageAccessor(new FailureDefinitionId(Guid.NewGuid())))));
+        Console.WriteLine("instances of group 7 in the space: " + new VirtualGridGroupingManager().GetGroupElementsVG(space, "7").Count);
+        Console.WriteLine("appSetting Greeting: " + AppSettings.GetValue("Greeting", "(missing)"));
 
         ConfigAppDomain.InitAppDomain("en", "ObbeVoExample", "Settings", "https://help.example/obbevo");
-        Console.Write("J7 help: ");
+        Console.Write("help: ");
         ConfigAppDomain.ShowHelp();
         ApplicationData.SerializeXml(new ExampleSettings { Name = "saved" }, "example.xml");
         var loaded = (ExampleSettings)ApplicationData.DeserializeXml(typeof(ExampleSettings), "example.xml");
-        Console.WriteLine("J8, J9 " + ApplicationData.GetFilePath("example.xml") + " holds " + loaded.Name);
-        Console.WriteLine("J10 can write to the application data folder: " + ApplicationData.CheckWritePermissionsInApplicationDataFolder());
+        Console.WriteLine("settings file " + ApplicationData.GetFilePath("example.xml") + " holds " + loaded.Name);
+        Console.WriteLine("can write to the application data folder: " + ApplicationData.CheckWritePermissionsInApplicationDataFolder());
 
         var application = new UIControlledApplication();
         ApplicationData.SetLibraryPaths(application, "Doors", "/families/doors");
-        Console.WriteLine("J11 library paths: " + string.Join(", ", application.ControlledApplication.GetLibraryPaths()));
-        Console.WriteLine("J13 localized title: " + SmartBrowserMui.GetString("Title", "Smart browser"));
+        Console.WriteLine("library paths: " + string.Join(", ", application.ControlledApplication.GetLibraryPaths()));
+        Console.WriteLine("localized title: " + SmartBrowserMui.GetString("Title", "Smart browser"));
         var line = Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 0, 0));
-        Console.WriteLine("J14 distinct lines: " + new[] { line, Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 0, 0)) }.Distinct(new LineComparer()).Count());
-        Console.WriteLine("J15 family instances: " + new ElementsProviderOfType(typeof(FamilyInstance)).Provide(document).Count);
+        Console.WriteLine("distinct lines: " + new[] { line, Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 0, 0)) }.Distinct(new LineComparer()).Count());
+        Console.WriteLine("family instances: " + new ElementsProviderOfType(typeof(FamilyInstance)).Provide(document).Count);
     }
 }
