@@ -12,7 +12,7 @@ using ObbeVo.Revit.Extentions.InsertElements.VirtualGrid;
 using Xunit;
 
 /// <summary>
-/// Parts 001, 006 and 007 on the host's stand-in.
+/// ObbeVo.Revit.Extentions, ObbeVo.Geometry and ObbeVo.Common.ValueProviders.Implementations on the host's stand-in.
 /// </summary>
 public class RevitTests
 {
