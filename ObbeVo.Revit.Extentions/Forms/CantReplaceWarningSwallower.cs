@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
@@ -8,10 +7,6 @@ public class CantReplaceWarningSwallower : IFailuresPreprocessor
 {
     public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
     {
-        // Neither list is filled or read below.
-        List<FailureResolutionType> resolutionsToTry = new List<FailureResolutionType>();
-        List<FailureMessageAccessor> errors = new List<FailureMessageAccessor>();
-
         var failures = failuresAccessor.GetFailureMessages();
 
         string transactionName = failuresAccessor.GetTransactionName();
