@@ -103,8 +103,8 @@ namespace ObbeVo.Utilities.AppDomainUtils
             string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string defaultProductFolder = ObbeVo.Utilities.Properties.Resources.ApplicationData_ProductC73;
             string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductC73", defaultProductFolder);
-            string ret_string = System.IO.Path.Combine(productFolder, toolName);
-            string folderThisProject = System.IO.Path.Combine(appDataFolder, ret_string);
+            string productToolFolder = System.IO.Path.Combine(productFolder, toolName);
+            string folderThisProject = System.IO.Path.Combine(appDataFolder, productToolFolder);
 
             if (createIfNotExist)
             {
